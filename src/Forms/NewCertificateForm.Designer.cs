@@ -1,0 +1,257 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Pact.Classes.Packaging;
+using Pact.Properties;
+
+namespace Pact.Forms
+{
+    public partial class NewCertificateForm : Form
+    {
+        public NewCertificateForm()
+        {
+            InitializeComponent();
+        }
+
+        private void NewCertificateForm_Load(object sender, EventArgs e)
+        {
+            useExistingCertRadio.Select();
+            useExistingCertRadio_CheckedChanged(new object(), new EventArgs());
+        }
+
+        private void addButton_Click(object sender, EventArgs e)
+        {
+            //Return if the certificate name is invalid.
+            if (!Common.CheckCertificateName(this, certNameTextBox.Text))
+            {
+                return;
+            }
+                
+            if (!useExistingCertPanel.Enabled)
+            {
+                var packMan = new PackagingManager();
+                bool success = packMan.CreateCertificate(certNameTextBox.Text, certificateSetCnTextBox.Text);
+
+                if (success)
+                {                    
+                    Common.MessageSuccess(this, "The certificate was successfully created!");
+                }
+                else
+                {
+                    Common.MessageError(this, "There was an error.");
+                }
+            }
+            else
+            {
+                if (!CheckFileExistance())
+                {
+                    return;
+                }
+                try
+                {
+                    if (!Directory.Exists(Common.CertificatesFolder + certNameTextBox.Text))
+                    {
+                        Directory.CreateDirectory(Common.CertificatesFolder + certNameTextBox.Text);
+                    }
+                }
+                catch { }
+
+                var thePath = new DirectoryInfo(Common.CertificatesFolder + certNameTextBox.Text);
+
+               
+                string tempCer1 = cerFileTextBox.Text.Replace("/", @"\");
+                string[] tempCer2;
+                tempCer2 = tempCer1.Split(@"\".ToCharArray()); 
+                string finalCerFileName = tempCer2[tempCer2.Length - 1];
+
+                if (cerFileTextBox.Text != "")
+                {
+                    try
+                    {
+                        File.Copy(cerFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalCerFileName);
+                    }
+                    catch { }
+                }
+
+                string tempSpc1 = spcFileTextBox.Text.Replace("/", @"\");
+                tempCer2 = tempSpc1.Split(@"\".ToCharArray());
+                string finalSpcFileName = tempCer2[tempCer2.Length - 1];
+
+                if (spcFileTextBox.Text != "")
+                {
+                    try
+                    {
+                        File.Copy(spcFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalSpcFileName);
+                    }
+                    catch { }
+                }
+
+                string tempPvk1 = pvkFileTextBox.Text.Replace("/", @"\");
+                tempCer2 = tempPvk1.Split(@"\".ToCharArray());
+                string finalPvkFileName = tempCer2[tempCer2.Length - 1];
+
+                if (pvkFileTextBox.Text != "")
+                {
+                    try
+                    {
+                        File.Copy(pvkFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalPvkFileName);
+                    }
+                    catch { }
+                }
+
+
+                string tempPfx1 = pfxFileTextBox.Text.Replace("/", @"\");
+                tempCer2 = tempPfx1.Split(@"\".ToCharArray());
+                string finalPfxFileName = tempCer2[tempCer2.Length - 1];
+
+                if (pfxFileTextBox.Text != "")
+                {
+                    try
+                    {
+                        File.Copy(pfxFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalPfxFileName);
+                    }
+                    catch { }
+                }
+
+                Common.MessageSuccess(this, "The certificate group successfully created!");               
+            }
+
+            Dispose();
+        }
+
+        private bool CheckFileExistance()
+        {
+            if (cerFileTextBox.Text != "")
+            {
+                if (!File.Exists(cerFileTextBox.Text))
+                {
+                    Common.MessageError(this, "The .cer file specified does not exist");
+                    return false;
+                }
+            }
+
+            if (spcFileTextBox.Text != "")
+            {
+                if (!File.Exists(spcFileTextBox.Text))
+                {
+                    Common.MessageError(this, "The .spc file specified does not exist");
+                    return false;
+                }
+            }
+
+            if (pvkFileTextBox.Text != "")
+            {
+                if (!File.Exists(pvkFileTextBox.Text))
+                {
+                    Common.MessageError(this, "The .pvk file specified does not exist");
+                    return false;
+                }
+            }
+
+            if (pfxFileTextBox.Text != "")
+            {
+                if (!File.Exists(pfxFileTextBox.Text))
+                {
+                    Common.MessageError(this, "The PFX file specified does not exist");
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+
+        private void cancelButton_Click(object sender, EventArgs e)
+        {
+            Dispose();
+        }       
+
+        private void openCrtButton_Click(object sender, EventArgs e)
+        {
+            openCrtDialog.Filter = @"CER Files (*.cer)|*.cer";
+            openCrtDialog.Title = @"Select a CER file...";
+
+            var result = openCrtDialog.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                cerFileTextBox.Text = openCrtDialog.FileName;
+            }
+        }
+        
+        private void openSpcButton_Click(object sender, EventArgs e)
+        {
+            openSpcDialog.Filter = @"SPC Files (*.spc)|*.spc";
+            openSpcDialog.Title = @"Select a SPC file...";
+
+            var result = openSpcDialog.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                spcFileTextBox.Text = openSpcDialog.FileName;
+            }
+        }
+
+        private void openPvkButton_Click(object sender, EventArgs e)
+        {
+            openPvkDialog.Filter = @"PVK Files (*.pvk)|*.pvk";
+            openPvkDialog.Title = @"Select a PVK file...";
+
+            var result = openPvkDialog.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                pvkFileTextBox.Text = openPvkDialog.FileName;
+            }
+        }
+
+        private void openPfxButton_Click(object sender, EventArgs e)
+        {
+            openPfxDialog.Filter = @"PFX Files (*.pfx)|*.pfx";
+            openPfxDialog.Title = @"Select a PFX file...";
+
+            var result = openPfxDialog.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                pfxFileTextBox.Text = openPfxDialog.FileName;
+            }
+        }
+
+        #region UI Stuff
+
+        private void useExistingCertRadio_CheckedChanged(object sender, EventArgs e)
+        {
+            if (useExistingCertRadio.Checked)
+            {
+                useExistingCertPanel.Enabled = true;
+
+                certificateSetCnTextBox.Enabled = false;
+                certificateSetCnLabel.Enabled = false;
+            }
+            else
+            {
+                useExistingCertPanel.Enabled = false;
+
+                certificateSetCnTextBox.Enabled = true;
+                certificateSetCnLabel.Enabled = true;
+            }
+        }
+
+        private void useNewCertRadio_CheckedChanged(object sender, EventArgs e)
+        {
+            if (useNewCertRadio.Checked)
+            {
+                useExistingCertPanel.Enabled = false;
+
+                certificateSetCnTextBox.Enabled = true;
+                certificateSetCnLabel.Enabled = true;
+            }
+            else
+            {
+                useExistingCertPanel.Enabled = true;
+
+                certificateSetCnTextBox.Enabled = false;
+                certificateSetCnLabel.Enabled = false;
+            }
+        }
+
+        #endregion
+    }
+}
