@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Net;
 using System.Diagnostics;
 using Pact.Forms;
-using Pact.Classes.Certificate;
 using System.IO;
 
 namespace Pact.Classes.Packaging
@@ -81,6 +80,7 @@ namespace Pact.Classes.Packaging
             progressForm.AddEvent("Creating certificates folder");
             progressForm.AddEvent("Downloading CAB archive");
             progressForm.AddEvent("Extracting components");
+            progressForm.AddEvent("Reading class ID");
             progressForm.AddEvent("Converting package to per-user");
             progressForm.AddEvent("Repackaging control");
             progressForm.AddEvent("Duplicating certificates");
