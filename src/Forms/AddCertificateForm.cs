@@ -5,7 +5,7 @@
  * chosen path into its text box; nothing is copied until Add is pressed. Add first checks that
  * every non-empty path exists, then handles .cer, .spc, .pvk and .pfx in that fixed order. For
  * each type it asks once before deleting that type's files in the group, copies the new file only
- * if that step counted no errors, and finally disposes the form.
+ * if that step counted no errors, and finally closes the form.
  */
 using System;
 using System.IO;
@@ -119,9 +119,9 @@ namespace Pact.Forms
         /// <param name="e">Event arguments.</param>
         private void cancelButton_Click(Object sender, EventArgs e)
         {
-            // Disposing closes the form without touching the cache, so the chosen paths are
+            // Closing the form leaves the cache untouched, and the chosen paths are
             // dropped.
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>
@@ -140,9 +140,9 @@ namespace Pact.Forms
             if ((certificateNameComboBox.Items.Count <= 0))
             {
                 Common.MessageInformation(this, "No certificate groups exist.  To create a new certificate group,\nuse the Create New Certificate Group wizard.");
-                // The form disposes itself during Load, so the user never reaches the Add button
+                // The form closes itself during Load, so the user never reaches the Add button
                 // without a group to choose.
-                Dispose();
+                Close();
             }
         }
 
@@ -469,7 +469,7 @@ namespace Pact.Forms
                 {
                     try
                     {
-                        // Any copy failure for .pfx is dropped silently; the form is disposed
+                        // Any copy failure for .pfx is dropped silently; the form is closed
                         // after this pass whether or not anything was copied.
                         File.Copy(pfxFileTextBox.Text, (Common.CertificatesFolder + certificateNameComboBox.Text + "\\" + filename));
                     }
@@ -480,7 +480,7 @@ namespace Pact.Forms
             }
 
             // ** Close Form
-            Dispose();
+            Close();
         }
 
         /// <summary>

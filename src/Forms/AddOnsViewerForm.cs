@@ -90,7 +90,7 @@ namespace Pact.Forms
 
         private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void convertFromFileToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -46,8 +46,9 @@ namespace Pact.Forms
 
         private void closeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Disposing the form closes it and releases the components container.
-            Dispose();
+            // Closing ends the dialog and gives the owner window back; disposing it here would
+            // leave the owner disabled under Mono.
+            Close();
         }
 
         private void fileTreeView_MouseDown(object sender, MouseEventArgs e)

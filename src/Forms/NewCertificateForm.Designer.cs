@@ -116,7 +116,7 @@ namespace Pact.Forms
                 Common.MessageSuccess(this, "The certificate group successfully created!");               
             }
 
-            Dispose();
+            Close();
         }
 
         private bool CheckFileExistance()
@@ -163,7 +163,7 @@ namespace Pact.Forms
 
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }       
 
         private void openCrtButton_Click(object sender, EventArgs e)

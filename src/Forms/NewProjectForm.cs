@@ -150,7 +150,7 @@ namespace Pact.Forms
 
 		private void cancelButton_Click(object sender, EventArgs e)
 		{
-			Dispose();
+			Close();
 		}
 
 		private void finishButton_Click(object sender, EventArgs e)
