@@ -3,8 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Pact.Classes.Cabinet;
 using Pact.Classes.Ini;
-using Pact.Classes.ASCX;
-using Pact.Classes.Certificate;
 using System.IO;
 using Microsoft.Win32;
 using System.Runtime.InteropServices;
@@ -12,8 +10,6 @@ using Pact.Classes.Packaging;
 using Pact.Classes.ControlScanner;
 using Pact.Controls;
 using Pact.Forms;
-using Pact.Classes.ASSX;
-using Pact.Classes.AppManifest;
 using Pact.Properties;
 
 namespace Pact
