@@ -220,8 +220,9 @@ namespace Pact.Forms
                             else
                             {
                                 // Declining moves to state 2, in which later matching files are
-                                // only counted.
+                                // only counted, and counts this one, so the copy is skipped.
                                 loop = 2;
+                                errorCount++;
                             }
                             break;
                         case 1:
@@ -301,6 +302,7 @@ namespace Pact.Forms
                             else
                             {
                                 loop = 2;
+                                errorCount++;
                             }
                             break;
                         case 1:
@@ -371,6 +373,7 @@ namespace Pact.Forms
                             else
                             {
                                 loop = 2;
+                                errorCount++;
                             }
                             break;
                         case 1:
@@ -440,6 +443,7 @@ namespace Pact.Forms
                             else
                             {
                                 loop = 2;
+                                errorCount++;
                             }
                             break;
                         case 1:
