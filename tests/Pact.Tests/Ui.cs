@@ -1,0 +1,161 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Pact;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Pact.Tests
+{
+    /// <summary>
+    /// Runs a test's forms on a thread of their own, as the program runs them, and answers the
+    /// dialogs they open from a timer on that thread.
+    /// </summary>
+    static class Ui
+    {
+        /// <summary>
+        /// Points AppData at a new empty folder and loads the settings, as the program's start does.
+        /// </summary>
+        public static string NewAppData()
+        {
+            string appData = Path.Combine(Path.GetTempPath(), "pact-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(appData);
+            Environment.SetEnvironmentVariable("AppData", appData);
+            if (Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE") == null)
+            {
+                Environment.SetEnvironmentVariable("PROCESSOR_ARCHITECTURE", "AMD64");
+            }
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Common.LoadApplicationSettings();
+            return appData;
+        }
+
+        public static void Run(Action body)
+        {
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception e) { failure = e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(2)))
+            {
+                throw new TimeoutException("a dialog was left open");
+            }
+            if (failure != null)
+            {
+                throw new Exception("on the form thread", failure);
+            }
+        }
+
+        /// <summary>
+        /// While the returned timer runs, each message box is closed with the next of the given
+        /// answers (OK once they run out) and its text is added to messages; any other form that
+        /// opens after the timer starts is handed to onForm once, after the tick has returned.
+        /// Disposing the timer ends it.
+        /// </summary>
+        public static System.Windows.Forms.Timer Answer(List<string> messages, Action<Form> onForm, params DialogResult[] answers)
+        {
+            Queue<DialogResult> queue = new Queue<DialogResult>(answers);
+            HashSet<Form> seen = new HashSet<Form>(OpenForms());
+            List<Form> boxes = new List<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in new List<Form>(OpenForms()))
+                {
+                    if (!form.Visible || seen.Contains(form))
+                    {
+                        continue;
+                    }
+                    seen.Add(form);
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        messages.Add((string)Field(form, "msgbox_text"));
+                        boxes.Add(form);
+                        form.DialogResult = (queue.Count > 0) ? queue.Dequeue() : DialogResult.OK;
+                    }
+                    else if (onForm != null)
+                    {
+                        form.BeginInvoke(onForm, form);
+                    }
+                }
+            };
+            // Mono leaves a message box owned by its form; disposing it here keeps the finalizer
+            // from detaching it from a form that is already gone.
+            timer.Disposed += (sender, e) => boxes.ForEach(box => box.Dispose());
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Picks the file in an open or save dialog that a form shows, as a user types it and
+        /// presses the dialog's button.
+        /// </summary>
+        public static void ChooseFile(FileDialog dialog, string fileName)
+        {
+            ((ComboBox)Field(dialog, "fileNameComboBox")).Text = fileName;
+            ((Button)Field(dialog, "openSaveButton")).PerformClick();
+        }
+
+        public static IEnumerable<Form> OpenForms()
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form form in Application.OpenForms)
+            {
+                forms.Add(form);
+            }
+            return forms;
+        }
+
+        public static object Field(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null)
+                {
+                    return field.GetValue(owner);
+                }
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)Field(owner, name);
+        }
+
+        public static void Click(object owner, string name)
+        {
+            object item = Field(owner, name);
+            if (item is Button)
+            {
+                ((Button)item).PerformClick();
+            }
+            else
+            {
+                ((ToolStripItem)item).PerformClick();
+            }
+        }
+
+        /// <summary>
+        /// Lets the form handle its pending messages, such as Load after Show.
+        /// </summary>
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+}
