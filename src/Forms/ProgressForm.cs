@@ -7,7 +7,8 @@ namespace Pact.Forms
 {
     /// <summary>
     /// Lists the steps of a project build and marks each one as it runs, succeeds or fails. The
-    /// build runs on this window's thread, so every change repaints the list at once.
+    /// build runs on this window's thread and gives it no time of its own, so every change lets the
+    /// pending messages through: that is what shows the window and repaints the list.
     /// </summary>
     public partial class ProgressForm : Form
     {
@@ -29,7 +30,7 @@ namespace Pact.Forms
             eventList.Items.Clear();
             m_log = new StringBuilder();
             m_currentEvent = -1;
-            eventList.Refresh();
+            Application.DoEvents();
         }
 
         /// <summary>
@@ -40,7 +41,7 @@ namespace Pact.Forms
             ListViewItem item = new ListViewItem(eventText);
             item.SubItems.Add("");
             eventList.Items.Add(item);
-            eventList.Refresh();
+            Application.DoEvents();
         }
 
         public void FireEvent()
@@ -73,7 +74,7 @@ namespace Pact.Forms
             item.SubItems[1].Text = state;
             item.EnsureVisible();
             m_log.Append(DateTime.Now.ToString("HH:mm:ss") + " " + item.Text + ": " + logText + "\r\n");
-            eventList.Refresh();
+            Application.DoEvents();
         }
     }
 }

@@ -142,12 +142,21 @@ namespace Pact.Tests
             {
                 System.Windows.Forms.Timer timer = Ui.Answer(new List<string>(), form =>
                 {
-                    Ui.Get<TextBox>(form, "responseTextBox").Text = "{" + typedId + "}";
-                    Ui.Click(form, "okButton");
+                    if (form is InputBox)
+                    {
+                        Ui.Get<TextBox>(form, "responseTextBox").Text = "{" + typedId + "}";
+                        Ui.Click(form, "okButton");
+                    }
                 });
                 answered = new PackagingManager().Build("Answered", cab, true, true, false, "", null);
                 timer.Dispose();
-                timer = Ui.Answer(new List<string>(), form => Ui.Click(form, "cancelButton"));
+                timer = Ui.Answer(new List<string>(), form =>
+                {
+                    if (form is InputBox)
+                    {
+                        Ui.Click(form, "cancelButton");
+                    }
+                });
                 cancelled = new PackagingManager().Build("Cancelled", cab, true, true, false, "", null);
                 timer.Dispose();
             });
