@@ -67,6 +67,7 @@ namespace Pact.Tests
             portFinder.Stop();
             List<string> steps = new List<string>();
             List<string> messages = new List<string>();
+            string browsed = null;
 
             Ui.Run(() =>
             {
@@ -107,7 +108,15 @@ namespace Pact.Tests
                 Ui.Get<TextBox>(wizard, "remoteCabTextBox").Text = unreachable;
                 tryFinish();
                 Ui.Get<RadioButton>(wizard, "localCabRadio").Checked = true;
-                Ui.Get<TextBox>(wizard, "localCabTextBox").Text = cab;
+                OpenFileDialog browse = Ui.Get<OpenFileDialog>(wizard, "openLocalCabDialog");
+                System.Windows.Forms.Timer chooser = Ui.Answer(messages, form => Ui.ChooseFile(browse, cab));
+                while (!Ui.Get<Panel>(wizard, "step1Panel").Enabled)
+                {
+                    prev.PerformClick();
+                }
+                Ui.Click(wizard, "localCabButton");
+                chooser.Dispose();
+                browsed = Ui.Get<TextBox>(wizard, "localCabTextBox").Text;
                 tryFinish();
                 Ui.Get<RadioButton>(wizard, "perUserInstallRadio").Checked = true;
                 tryFinish();
@@ -137,6 +146,7 @@ namespace Pact.Tests
                 "If a certificate is to be used, please specify a certificate",
                 "The Certificate Group chosen does not contain a Personal\nInformation Exchange file.\n\nPlease use the Certificate Manager to ensure that this\nfile exists within the Certificate Group.",
             }, messages);
+            Assert.Equal(cab, browsed);
             Assert.Equal(new[] { "Taken" }, Directory.GetDirectories(Path.Combine(appData, "Pact", "Projects")).Select(Path.GetFileName));
         }
     }
