@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Pact.Classes.Ini;
@@ -100,10 +99,7 @@ namespace Pact.Tests
         {
             string appData = Ui.NewAppData();
             byte[] cab = File.ReadAllBytes(Cabinets.Make(appData, "clsid={" + Cabinets.ClassId + "}"));
-            TcpListener portFinder = new TcpListener(IPAddress.Loopback, 0);
-            portFinder.Start();
-            int port = ((IPEndPoint)portFinder.LocalEndpoint).Port;
-            portFinder.Stop();
+            int port = Ui.FreePort();
             HttpListener server = new HttpListener();
             server.Prefixes.Add("http://127.0.0.1:" + port + "/");
             server.Start();

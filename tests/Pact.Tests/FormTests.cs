@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Pact.Forms;
 using Xunit;
@@ -61,10 +59,7 @@ namespace Pact.Tests
             Directory.CreateDirectory(Path.Combine(appData, "Pact", "Projects", "Taken"));
             Directory.CreateDirectory(Path.Combine(appData, "Pact", "Certificates", "NoPfx"));
             File.WriteAllText(Path.Combine(appData, "Pact", "Certificates", "NoPfx", "NoPfx.cer"), "a certificate");
-            TcpListener portFinder = new TcpListener(IPAddress.Loopback, 0);
-            portFinder.Start();
-            string unreachable = "http://127.0.0.1:" + ((IPEndPoint)portFinder.LocalEndpoint).Port + "/ctl.cab";
-            portFinder.Stop();
+            string unreachable = "http://127.0.0.1:" + Ui.FreePort() + "/ctl.cab";
             List<string> steps = new List<string>();
             List<string> messages = new List<string>();
             string browsed = null;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -69,7 +71,7 @@ namespace Pact.Tests
             timer.Interval = 50;
             timer.Tick += (sender, e) =>
             {
-                foreach (Form form in new List<Form>(OpenForms()))
+                foreach (Form form in OpenForms())
                 {
                     if (!form.Visible || seen.Contains(form))
                     {
@@ -105,6 +107,21 @@ namespace Pact.Tests
             ((Button)Field(dialog, "openSaveButton")).PerformClick();
         }
 
+        /// <summary>
+        /// A loopback port that nothing listens on when this returns.
+        /// </summary>
+        public static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// A copy of the open forms, so a form may close while the copy is walked.
+        /// </summary>
         public static IEnumerable<Form> OpenForms()
         {
             List<Form> forms = new List<Form>();
