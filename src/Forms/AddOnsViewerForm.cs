@@ -38,7 +38,8 @@ namespace Pact.Forms
         {
             ControlScannerManager csm = new ControlScannerManager();
 
-            foreach (ListViewItem item in addOnList.Items)
+            // The rows are walked from a copy: removing from the live collection skips every other row.
+            foreach (ListViewItem item in new System.Collections.ArrayList(addOnList.Items))
             {
                 item.Remove();
             }

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Pact.Classes.ControlScanner;
+using System.Linq;
+using System.Windows.Forms;
 using Pact.Forms;
 using Xunit;
 
@@ -47,29 +48,47 @@ namespace Pact.Tests
         }
 
         [Fact]
-        public void ScanControlsListsEachDownloadedControlWithItsNameAndCodebase()
+        public void ViewerListsEachDownloadedControlOnceOnLoadAndOnRefresh()
         {
             Ui.NewAppData();
-            string named = DownloadedControls.Seed("http://controls.test/named.cab", "Named Control");
-            string unnamed = DownloadedControls.Seed("http://controls.test/unnamed.cab", null);
+            List<string> seeded = new List<string>
+            {
+                DownloadedControls.Seed("http://controls.test/named.cab", "Named Control"),
+                DownloadedControls.Seed("http://controls.test/unnamed.cab", null),
+            };
+            List<string[]> loaded = null;
+            List<string[]> refreshed = null;
             try
             {
-                ControlScannerManager scanner = new ControlScannerManager();
-                scanner.ScanControls();
-
-                int namedAt = scanner.ClassIds.IndexOf(named);
-                int unnamedAt = scanner.ClassIds.IndexOf(unnamed);
-                Assert.True(namedAt >= 0 && unnamedAt >= 0);
-                Assert.Equal("http://controls.test/named.cab", scanner.Codebases[namedAt]);
-                Assert.Equal("Named Control", scanner.PackageNames[namedAt]);
-                Assert.Equal("http://controls.test/unnamed.cab", scanner.Codebases[unnamedAt]);
-                Assert.Equal("(No Name)", scanner.PackageNames[unnamedAt]);
+                Ui.Run(() =>
+                {
+                    AddOnsViewerForm viewer = new AddOnsViewerForm();
+                    viewer.Show();
+                    Ui.Pump();
+                    loaded = Rows(viewer, seeded);
+                    seeded.Add(DownloadedControls.Seed("http://controls.test/later.cab", "Later Control"));
+                    Ui.Click(viewer, "populateListToolStripMenuItem");
+                    refreshed = Rows(viewer, seeded);
+                    Ui.Click(viewer, "exitToolStripMenuItem");
+                });
             }
             finally
             {
-                DownloadedControls.Remove(named);
-                DownloadedControls.Remove(unnamed);
+                seeded.ForEach(DownloadedControls.Remove);
             }
+
+            Assert.Equal(new[] { "Named Control http://controls.test/named.cab", "(No Name) http://controls.test/unnamed.cab" }, loaded.Select(row => row[0] + " " + row[2]));
+            Assert.Equal(seeded, refreshed.Select(row => row[1]));
+        }
+
+        /// <summary>
+        /// The viewer's rows of the given controls, in the order of the given ids.
+        /// </summary>
+        static List<string[]> Rows(AddOnsViewerForm viewer, List<string> classIds)
+        {
+            return Ui.Get<ListView>(viewer, "addOnList").Items.Cast<ListViewItem>()
+                .Select(item => item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray())
+                .Where(row => classIds.Contains(row[1])).OrderBy(row => classIds.IndexOf(row[1])).ToList();
         }
     }
 }
