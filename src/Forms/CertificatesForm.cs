@@ -81,6 +81,7 @@ namespace Pact.Forms
         {
             AddCertificateForm frm = new AddCertificateForm();
             frm.ShowDialog(this);
+            frm.Dispose();
             RefreshCertificateTreeView();
         }
 

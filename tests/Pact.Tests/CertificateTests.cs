@@ -188,6 +188,10 @@ namespace Pact.Tests
                 kept = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "other.cer", ""), DialogResult.No, DialogResult.No);
                 manager.Close();
             });
+            // The forms and message boxes are let go; their finalizers must not reach a form whose
+            // controls are already finalized, which ends the whole program.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
 
             Assert.StartsWith("No certificate groups exist.", noFolder.Single());
             Assert.StartsWith("There exists one or more .cer files in this Certificate Group.", replaced.Single());

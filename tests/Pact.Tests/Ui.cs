@@ -66,7 +66,6 @@ namespace Pact.Tests
         {
             Queue<DialogResult> queue = new Queue<DialogResult>(answers);
             HashSet<Form> seen = new HashSet<Form>(OpenForms());
-            List<Form> boxes = new List<Form>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 50;
             timer.Tick += (sender, e) =>
@@ -81,7 +80,6 @@ namespace Pact.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         messages.Add((string)Field(form, "msgbox_text"));
-                        boxes.Add(form);
                         form.DialogResult = (queue.Count > 0) ? queue.Dequeue() : DialogResult.OK;
                     }
                     else if (onForm != null)
@@ -90,9 +88,6 @@ namespace Pact.Tests
                     }
                 }
             };
-            // Mono leaves a message box owned by its form; disposing it here keeps the finalizer
-            // from detaching it from a form that is already gone.
-            timer.Disposed += (sender, e) => boxes.ForEach(box => box.Dispose());
             timer.Start();
             return timer;
         }
