@@ -4,7 +4,8 @@ using Microsoft.Win32;
 namespace Pact.Tests
 {
     /// <summary>
-    /// Seeds a downloaded control into the registry as the browser records it.
+    /// Seeds a downloaded control into the registry as the browser records it; a null codebase
+    /// leaves out the CODEBASE value.
     /// </summary>
     static class DownloadedControls
     {
@@ -16,7 +17,10 @@ namespace Pact.Tests
             string classId = "{" + Guid.NewGuid() + "}";
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(CodeStore + classId + @"\DownloadInformation"))
             {
-                key.SetValue("CODEBASE", codebase);
+                if (codebase != null)
+                {
+                    key.SetValue("CODEBASE", codebase);
+                }
             }
             if (name != null)
             {

@@ -55,6 +55,7 @@ namespace Pact.Tests
             {
                 DownloadedControls.Seed("http://controls.test/named.cab", "Named Control"),
                 DownloadedControls.Seed("http://controls.test/unnamed.cab", null),
+                DownloadedControls.Seed(null, "No Codebase"),
             };
             List<string[]> loaded = null;
             List<string[]> refreshed = null;
@@ -77,7 +78,9 @@ namespace Pact.Tests
                 seeded.ForEach(DownloadedControls.Remove);
             }
 
-            Assert.Equal(new[] { "Named Control http://controls.test/named.cab", "(No Name) http://controls.test/unnamed.cab" }, loaded.Select(row => row[0] + " " + row[2]));
+            // A control without its CODEBASE value is listed with an empty codebase, and the rows
+            // after it keep their own names and codebases.
+            Assert.Equal(new[] { "Named Control http://controls.test/named.cab", "(No Name) http://controls.test/unnamed.cab", "No Codebase " }, loaded.Select(row => row[0] + " " + row[2]));
             Assert.Equal(seeded, refreshed.Select(row => row[1]));
         }
 

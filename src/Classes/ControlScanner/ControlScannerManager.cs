@@ -58,9 +58,8 @@ namespace Pact.Classes.ControlScanner
         }
 
         /// <summary>
-        /// The four lists are appended one entry at a time. If an exception stops a loop midway, as
-        /// it does when GetCodeBase hits a missing key, the lists can fall out of step for that
-        /// control.
+        /// The four lists are appended one entry at a time. If an exception stops a loop midway,
+        /// the lists can fall out of step for that control.
         /// </summary>
         private void BuildActiveXControlsOutput(RegistryKey hive, bool isPerUser, string[] activexControls, bool isFor64)
         {
@@ -204,11 +203,19 @@ namespace Pact.Classes.ControlScanner
         {
 
             RegistryKey hkey = null;
+            string codeBase = "";
 
             hkey = registryHive.OpenSubKey(registryPath);
 
-            // Throws when the DownloadInformation key or its CODEBASE value is missing.
-            return hkey.GetValue("CODEBASE").ToString();
+            // A missing DownloadInformation key or CODEBASE value gives an empty codebase, so the
+            // control is still listed and the lists stay in step.
+            if (hkey != null)
+            {
+                codeBase = Convert.ToString(hkey.GetValue("CODEBASE"));
+                hkey.Close();
+            }
+
+            return codeBase;
 
         }
 
@@ -244,6 +251,11 @@ namespace Pact.Classes.ControlScanner
                 strName = "(No Name)";
             }
 
+            if (objSubKey != null)
+            {
+                objSubKey.Close();
+            }
+
             return strName;
 
         }
@@ -266,6 +278,7 @@ namespace Pact.Classes.ControlScanner
             try
             {
                 objEnum = objReg.GetSubKeyNames().GetEnumerator();
+                objReg.Close();
 
                 while (objEnum.MoveNext() != false)
                 {
@@ -309,6 +322,7 @@ namespace Pact.Classes.ControlScanner
             {
 
                 objEnum = objReg.GetValueNames().GetEnumerator();
+                objReg.Close();
 
                 while (objEnum.MoveNext() != false)
                 {
