@@ -2,9 +2,8 @@
  * Stand-in for kernel32.dll's GetShortPathName, which Mono lacks on Linux. App.config maps
  * kernel32.dll to this library (libkernel32.so), built by src/Pact.csproj.
  *
- * A short path is a name for the same file that a tool's command line takes without quotes.
- * Here that is the path itself in this machine's form: backslashes become slashes, since Mono
- * splits an unquoted argument as a shell does and would drop them.
+ * A short path is another name for the same file. Here that is the path itself in this
+ * machine's form: backslashes become slashes.
  */
 #include <string.h>
 

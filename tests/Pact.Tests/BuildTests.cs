@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using Pact.Classes.Ini;
 using Pact.Classes.Packaging;
 using Pact.Controls;
+using Pact.Forms;
 using Xunit;
 
 namespace Pact.Tests
@@ -76,6 +77,48 @@ namespace Pact.Tests
             Assert.Contains(objectTag, Read(project, "install.html"));
             Assert.Contains("Install Local", Read(project, "install.html"));
             Assert.Equal(Steps, StartedSteps(project));
+        }
+
+        [Fact]
+        public void LocalBuildTakesAnUpperCaseExtensionAndAProjectNameWithASpace()
+        {
+            string appData = Ui.NewAppData();
+            string cab = Path.Combine(appData, "ctl.CAB");
+            File.Move(Cabinets.Make(appData, "clsid={" + Cabinets.ClassId + "}"), cab);
+            bool built = true;
+
+            Ui.Run(() =>
+            {
+                // A class id that is not found is asked for; cancelling ends the build.
+                System.Windows.Forms.Timer timer = Ui.Answer(new List<string>(), form => Ui.Click(form, "cancelButton"));
+                built = new PackagingManager().Build("My Control", cab, true, true, false, "", null);
+                timer.Dispose();
+            });
+
+            Assert.True(built);
+            string project = Path.Combine(appData, "Pact", "Projects", "My Control");
+            Assert.Equal("user", ReadInf(project, "ctl.inf", "Deployment", "InstallScope"));
+            Assert.Contains("classid=\"CLSID:" + Cabinets.ClassId + "\" codebase=\"output/cabs/ctl.CAB\"", Read(project, "pact.html"));
+        }
+
+        [Fact]
+        public void BuildThatCannotMakeTheProjectFolderEndsWithTheErrorResult()
+        {
+            string appData = Ui.NewAppData();
+            string cab = Cabinets.Make(appData, "clsid={" + Cabinets.ClassId + "}");
+            // A file stands where the project's folder would be made.
+            File.WriteAllText(Path.Combine(appData, "Pact", "Projects", "Blocked"), "a file");
+            bool built = true;
+            bool progressOpen = true;
+
+            Ui.Run(() =>
+            {
+                built = new PackagingManager().Build("Blocked", cab, true, true, false, "", null);
+                progressOpen = Ui.OpenForms().Any(form => form is ProgressForm);
+            });
+
+            Assert.False(built);
+            Assert.False(progressOpen);
         }
 
         [Fact]

@@ -109,6 +109,7 @@ namespace Pact.Classes.Cabinet
             // The caller is blocked until cabarc exits; the exit code is not read, so a failed run
             // is not reported.
             p.WaitForExit();
+            p.Dispose();
         }
 
         /// <summary>

@@ -99,12 +99,19 @@ namespace Pact.Classes.Cabinet
             // The buffer holds 300 characters, and the same size is passed as the limit.
             GetShortPathName(Destination, shortPath, 300);
             String path = shortPath.ToString();
+            // A failed lookup leaves the buffer empty; the long path is used then.
+            if (path == "")
+            {
+                path = Destination;
+            }
             string extractPath = Common.RelativeApplicationFolder + @"extract.exe";
-            // Source is wrapped in quotes, while the short path is passed without them. The
+            // Both paths are wrapped in quotes, since a long path can hold spaces; the folder's
+            // trailing backslash is dropped so that it does not escape the closing quote. The
             // arguments are /Y /A /E /L, then the folder, then the cabinet.
-            Process process = Process.Start(extractPath, "/Y /A /E /L " + path + " \"" + Source + "\"");
+            Process process = Process.Start(extractPath, "/Y /A /E /L \"" + path.TrimEnd('\\') + "\" \"" + Source + "\"");
             // This blocks the calling thread, a UI thread in Windows Forms, until extraction ends.
             process.WaitForExit();
+            process.Dispose();
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Net;
 using System.Diagnostics;
 using Pact.Forms;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace Pact.Classes.Packaging
 {
@@ -92,11 +93,10 @@ namespace Pact.Classes.Packaging
             infScope = (isOnlyUserInstall == true) ? "user" : @"user|machine";
 
             // The cabinet name is the last segment of either a URL or a path. The .inf name
-            // assumes a lowercase ".cab" extension; any other case gives an .inf name equal to the
-            // cab name.
+            // replaces its ".cab" extension, in whatever case, with ".inf".
             string[] fileNamePieces = location.Replace(@"\", @"/").Split(@"/".ToCharArray());
             cabName = fileNamePieces[fileNamePieces.Length - 1];
-            infName = cabName.Replace(".cab", ".inf");
+            infName = Regex.Replace(cabName, @"\.cab", ".inf", RegexOptions.IgnoreCase);
 
             progressForm.FireEvent();
             //Directories Setup
@@ -312,10 +312,9 @@ namespace Pact.Classes.Packaging
                 // first 36 characters.
                 clsid = _IniManager.ReadValue(infName.Replace(".inf", ".dll"), "clsid").Replace("{", "").Replace("}", "").Trim();
 
-                // Anything under 30 characters counts as invalid. A blank reply, as from cancel,
-                // aborts the build. A reply of 30 to 35 characters passes this loop but makes
-                // Substring(0, 36) throw later.
-                while (clsid.Length < 30)
+                // Anything shorter than the 36 characters that page building takes counts as
+                // invalid. A blank reply, as from cancel, aborts the build.
+                while (clsid.Length < 36)
                 {
 
                     clsid = Common.CallInputBox(owner, "The Class ID extracted from the file is invalid.  Please type in the correct ID or cancel to stop the conversion process.", "Invalid Class ID", "");
@@ -417,6 +416,7 @@ namespace Pact.Classes.Packaging
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     Process process = Process.Start(startInfo);
                     process.WaitForExit();
+                    process.Dispose();
                 }
 
                 progressForm.SucceedEvent();
@@ -533,16 +533,25 @@ namespace Pact.Classes.Packaging
             File.WriteAllText(outputLogLocation + "log.txt", progressForm.GetLog());
             progressForm.Close();
             progressForm.Dispose();
+            _WebClient.Dispose();
             return true;
 
         // Every step failure lands here. Folders and files created so far are left in place, and
-        // FailEvent marks the step that was running.
+        // FailEvent marks the step that was running before the log is saved. The log is skipped
+        // when its folder could not be made.
         AnalyzeErrors:
 
-            File.WriteAllText(outputLogLocation + "log.txt", progressForm.GetLog());
             progressForm.FailEvent();
+            try
+            {
+                File.WriteAllText(outputLogLocation + "log.txt", progressForm.GetLog());
+            }
+            catch
+            {
+            }
             progressForm.Close();
             progressForm.Dispose();
+            _WebClient.Dispose();
             return false;
 
         }
@@ -686,6 +695,7 @@ namespace Pact.Classes.Packaging
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
             Process process = Process.Start(startInfo);
             process.WaitForExit();
+            process.Dispose();
 
             startInfo = new ProcessStartInfo();
             startInfo.FileName = Common.RelativeApplicationFolder + "cert2spc.exe";
@@ -694,6 +704,7 @@ namespace Pact.Classes.Packaging
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process = Process.Start(startInfo);
             process.WaitForExit();
+            process.Dispose();
 
             startInfo = new ProcessStartInfo();
             startInfo.FileName = Common.RelativeApplicationFolder + "pvk2pfx.exe";
@@ -702,6 +713,7 @@ namespace Pact.Classes.Packaging
             startInfo.WindowStyle = ProcessWindowStyle.Hidden;
             process = Process.Start(startInfo);
             process.WaitForExit();
+            process.Dispose();
 
             return true;
 
