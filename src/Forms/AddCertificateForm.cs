@@ -4,8 +4,9 @@
  * subfolders, and the form closes at once if there are none. Each browse button only writes a
  * chosen path into its text box; nothing is copied until Add is pressed. Add first checks that
  * every non-empty path exists, then handles .cer, .spc, .pvk and .pfx in that fixed order. For
- * each type it asks once before deleting that type's files in the group, copies the new file only
- * if that step counted no errors, and finally closes the form.
+ * each type with a file chosen it asks once before deleting that type's files in the group, copies
+ * the new file only if that step counted no errors, and finally closes the form. A type with no
+ * file chosen leaves the group's files of that type as they are.
  */
 using System;
 using System.IO;
@@ -192,7 +193,7 @@ namespace Pact.Forms
             foreach (FileInfo file in cacheDirectory.GetFiles())
             {
                 // ** If .cer File Was Found
-                if ((file.Extension.Replace(".", "").ToLower() == "cer"))
+                if ((cerFileTextBox.Text != "") && (file.Extension.Replace(".", "").ToLower() == "cer"))
                 {
                     // ** Loop Structure for First Item Found
                     switch (loop)
@@ -260,12 +261,13 @@ namespace Pact.Forms
                     try
                     {
                         // File.Copy is called without the overwrite flag, so it throws if the
-                        // target name already exists; the empty catch drops any failure without a
-                        // message, and processing moves on to the next type.
+                        // target name already exists; any failure is shown, and processing moves
+                        // on to the next type.
                         File.Copy(cerFileTextBox.Text, (Common.CertificatesFolder + certificateNameComboBox.Text + "\\" + filename));
                     }
                     catch
                     {
+                        Common.MessageError(this, "Unable to copy the .cer file into the certificate group");
                     }
                 }
             }
@@ -277,7 +279,7 @@ namespace Pact.Forms
             foreach (FileInfo file in cacheDirectory.GetFiles())
             {
                 // ** If .spc File Was Found
-                if ((file.Extension.Replace(".", "").ToLower() == "spc"))
+                if ((spcFileTextBox.Text != "") && (file.Extension.Replace(".", "").ToLower() == "spc"))
                 {
                     // ** Loop Structure for First Item Found
                     switch (loop)
@@ -333,11 +335,12 @@ namespace Pact.Forms
                 {
                     try
                     {
-                        // Any copy failure for .spc is dropped silently.
+                        // Any copy failure for .spc is shown.
                         File.Copy(spcFileTextBox.Text, (Common.CertificatesFolder + certificateNameComboBox.Text + "\\" + filename));
                     }
                     catch
                     {
+                        Common.MessageError(this, "Unable to copy the .spc file into the certificate group");
                     }
                 }
             }
@@ -349,7 +352,7 @@ namespace Pact.Forms
             foreach (FileInfo file in cacheDirectory.GetFiles())
             {
                 // ** If .pvk File Was Found
-                if ((file.Extension.Replace(".", "").ToLower() == "pvk"))
+                if ((pvkFileTextBox.Text != "") && (file.Extension.Replace(".", "").ToLower() == "pvk"))
                 {
                     // ** Loop Structure for First Item Found
                     switch (loop)
@@ -403,11 +406,12 @@ namespace Pact.Forms
                 {
                     try
                     {
-                        // Any copy failure for .pvk is dropped silently.
+                        // Any copy failure for .pvk is shown.
                         File.Copy(pvkFileTextBox.Text, (Common.CertificatesFolder + certificateNameComboBox.Text + "\\" + filename));
                     }
                     catch
                     {
+                        Common.MessageError(this, "Unable to copy the .pvk file into the certificate group");
                     }
                 }
             }
@@ -419,7 +423,7 @@ namespace Pact.Forms
             foreach (FileInfo file in cacheDirectory.GetFiles())
             {
                 // ** If .pfx File Was Found
-                if ((file.Extension.Replace(".", "").ToLower() == "pfx"))
+                if ((pfxFileTextBox.Text != "") && (file.Extension.Replace(".", "").ToLower() == "pfx"))
                 {
                     // ** Loop Structure for First Item Found
                     switch (loop)
@@ -473,12 +477,13 @@ namespace Pact.Forms
                 {
                     try
                     {
-                        // Any copy failure for .pfx is dropped silently; the form is closed
-                        // after this pass whether or not anything was copied.
+                        // Any copy failure for .pfx is shown; the form is closed after this pass
+                        // whether or not anything was copied.
                         File.Copy(pfxFileTextBox.Text, (Common.CertificatesFolder + certificateNameComboBox.Text + "\\" + filename));
                     }
                     catch
                     {
+                        Common.MessageError(this, "Unable to copy the .pfx file into the certificate group");
                     }
                 }
             }

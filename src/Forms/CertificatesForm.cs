@@ -74,6 +74,7 @@ namespace Pact.Forms
             // Both dialogs are modal, so the tree is reloaded only after they close, picking up
             // any folder or files they created.
             frm.ShowDialog(ParentForm);
+            frm.Dispose();
             RefreshCertificateTreeView();
         }
 
@@ -123,10 +124,10 @@ namespace Pact.Forms
                 }
 
                 fileTreeView.Nodes.Add(dirNode);
-                // Runs once per group, so with no groups the menu state is not reset here and
-                // still reflects the previous selection.
-                EnableCertMenuItems();
             }
+
+            // Also runs with no groups, so no item stays enabled for a selection that is gone.
+            EnableCertMenuItems();
 
         }
 
@@ -286,7 +287,10 @@ namespace Pact.Forms
                     // this deletes the entire directory and all files below it
                     Directory.Delete(Common.CertificatesFolder + dirName + "\\", true);
                 }
-                catch { }
+                catch
+                {
+                    Common.MessageError(this, "Unable to remove the certificate group and all of its contents");
+                }
 
                 RefreshCertificateTreeView();
             }

@@ -47,6 +47,9 @@ namespace Pact.Forms
                 {
                     return;
                 }
+                // A file that is not copied is named, and only a group with all its files gets
+                // the success message.
+                bool copied = true;
                 try
                 {
                     if (!Directory.Exists(Common.CertificatesFolder + certNameTextBox.Text))
@@ -54,7 +57,11 @@ namespace Pact.Forms
                         Directory.CreateDirectory(Common.CertificatesFolder + certNameTextBox.Text);
                     }
                 }
-                catch { }
+                catch
+                {
+                    Common.MessageError(this, "Unable to create the certificate group folder");
+                    return;
+                }
 
                 var thePath = new DirectoryInfo(Common.CertificatesFolder + certNameTextBox.Text);
 
@@ -70,7 +77,11 @@ namespace Pact.Forms
                     {
                         File.Copy(cerFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalCerFileName);
                     }
-                    catch { }
+                    catch
+                    {
+                        Common.MessageError(this, "Unable to copy the .cer file into the certificate group");
+                        copied = false;
+                    }
                 }
 
                 string tempSpc1 = spcFileTextBox.Text.Replace("/", @"\");
@@ -83,7 +94,11 @@ namespace Pact.Forms
                     {
                         File.Copy(spcFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalSpcFileName);
                     }
-                    catch { }
+                    catch
+                    {
+                        Common.MessageError(this, "Unable to copy the .spc file into the certificate group");
+                        copied = false;
+                    }
                 }
 
                 string tempPvk1 = pvkFileTextBox.Text.Replace("/", @"\");
@@ -96,7 +111,11 @@ namespace Pact.Forms
                     {
                         File.Copy(pvkFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalPvkFileName);
                     }
-                    catch { }
+                    catch
+                    {
+                        Common.MessageError(this, "Unable to copy the .pvk file into the certificate group");
+                        copied = false;
+                    }
                 }
 
 
@@ -110,10 +129,17 @@ namespace Pact.Forms
                     {
                         File.Copy(pfxFileTextBox.Text, Common.CertificatesFolder + certNameTextBox.Text + "\\" + finalPfxFileName);
                     }
-                    catch { }
+                    catch
+                    {
+                        Common.MessageError(this, "Unable to copy the .pfx file into the certificate group");
+                        copied = false;
+                    }
                 }
 
-                Common.MessageSuccess(this, "The certificate group successfully created!");               
+                if (copied)
+                {
+                    Common.MessageSuccess(this, "The certificate group successfully created!");
+                }
             }
 
             Close();

@@ -82,18 +82,23 @@ namespace Pact.Tests
         public void ManagerListsTheFoldersAndEnablesTheItemsOfWhatIsSelected()
         {
             string appData = Ui.NewAppData();
-            Folders(appData, @"GroupA/a.cer", @"GroupA/a.pfx", @"GroupB/b.spc");
             List<string> states = new List<string>();
             string[] tree = null;
+            string[] items = { "viewCertiticateMainMenuItem", "saveCertificateToolStripMenuItem", "removeCertificateFileToolStripMenuItem", "viewCertiticateGroupMainMenuItem", "removeCertificateGroupToolStripMenuItem" };
 
             Ui.Run(() =>
             {
+                // With no folder nothing is selected, so no item that acts on a selection is enabled.
+                CertificatesForm empty = Manager();
+                states.Add("none: " + string.Join(" ", items.Where(item => Ui.Get<ToolStripMenuItem>(empty, item).Enabled)));
+                empty.Close();
+
+                Folders(appData, @"GroupA/a.cer", @"GroupA/a.pfx", @"GroupB/b.spc");
                 CertificatesForm manager = Manager();
                 TreeView view = Ui.Get<TreeView>(manager, "fileTreeView");
                 tree = view.Nodes.Cast<TreeNode>().OrderBy(node => node.Text)
                     .Select(node => node.Text + ": " + string.Join(" ", node.Nodes.Cast<TreeNode>().Select(child => child.Text).OrderBy(text => text)))
                     .ToArray();
-                string[] items = { "viewCertiticateMainMenuItem", "saveCertificateToolStripMenuItem", "removeCertificateFileToolStripMenuItem", "viewCertiticateGroupMainMenuItem", "removeCertificateGroupToolStripMenuItem" };
                 Action state = () => states.Add(view.SelectedNode.Text + ": " + string.Join(" ", items.Where(item => Ui.Get<ToolStripMenuItem>(manager, item).Enabled)));
 
                 Select(manager, "GroupA", null);
@@ -110,6 +115,7 @@ namespace Pact.Tests
             Assert.Equal(new[] { "GroupA: a.cer a.pfx", "GroupB: b.spc" }, tree);
             Assert.Equal(new[]
             {
+                "none: ",
                 "GroupA: viewCertiticateGroupMainMenuItem removeCertificateGroupToolStripMenuItem",
                 "a.pfx: viewCertiticateMainMenuItem saveCertificateToolStripMenuItem removeCertificateFileToolStripMenuItem",
             }, states);
@@ -161,13 +167,15 @@ namespace Pact.Tests
             string appData = Ui.NewAppData();
             string source = Path.Combine(appData, "source");
             Directory.CreateDirectory(source);
-            foreach (string file in new[] { "new.cer", "new.spc", "other.cer" })
+            foreach (string file in new[] { "new.cer", "new.spc", "other.cer", "company.crt" })
             {
                 File.WriteAllText(Path.Combine(source, file), file);
             }
             List<string> noFolder = null;
             List<string> replaced = null;
             List<string> kept = null;
+            List<string> spcOnly = null;
+            List<string> notCopied = null;
             string[] afterYes = null;
             string certificates = Path.Combine(appData, "Pact", "Certificates");
 
@@ -175,17 +183,21 @@ namespace Pact.Tests
             {
                 CertificatesForm manager = Manager();
                 noFolder = Click(manager, "addCertificateFileToolStripMenuItem", null);
-                Folders(appData, "Group/old.cer");
-                Action<Form, string, string> add = (form, cer, spc) =>
+                Folders(appData, "Group/old.cer", "Other/company.crt");
+                Action<Form, string, string, string> add = (form, folder, cer, spc) =>
                 {
-                    Ui.Get<ComboBox>(form, "certificateNameComboBox").SelectedItem = "Group";
-                    Ui.Get<TextBox>(form, "cerFileTextBox").Text = Path.Combine(source, cer);
+                    Ui.Get<ComboBox>(form, "certificateNameComboBox").SelectedItem = folder;
+                    Ui.Get<TextBox>(form, "cerFileTextBox").Text = cer;
                     Ui.Get<TextBox>(form, "spcFileTextBox").Text = spc;
                     Ui.Click(form, "addButton");
                 };
-                replaced = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "new.cer", Path.Combine(source, "new.spc")), DialogResult.Yes);
+                replaced = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", Path.Combine(source, "new.cer"), Path.Combine(source, "new.spc")), DialogResult.Yes);
                 afterYes = Names(Path.Combine(certificates, "Group"));
-                kept = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "other.cer", ""), DialogResult.No, DialogResult.No);
+                kept = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", Path.Combine(source, "other.cer"), ""), DialogResult.No, DialogResult.No);
+                // A type left empty keeps the folder's files of that type.
+                spcOnly = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", "", Path.Combine(source, "new.spc")), DialogResult.Yes, DialogResult.Yes);
+                // A file of that name is already there, so the copy fails.
+                notCopied = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Other", Path.Combine(source, "company.crt"), ""));
                 manager.Close();
             });
             // The forms and message boxes are let go; their finalizers must not reach a form whose
@@ -196,8 +208,10 @@ namespace Pact.Tests
             Assert.StartsWith("No certificate groups exist.", noFolder.Single());
             Assert.StartsWith("There exists one or more .cer files in this Certificate Group.", replaced.Single());
             Assert.Equal(new[] { "new.cer", "new.spc" }, afterYes);
-            Assert.Equal(new[] { ".cer", ".spc" }, kept.Select(question => question.Substring(25, 4)));
+            Assert.Equal(new[] { ".cer" }, kept.Select(question => question.Substring(25, 4)));
+            Assert.Equal(new[] { ".spc" }, spcOnly.Select(question => question.Substring(25, 4)));
             Assert.Equal(new[] { "new.cer", "new.spc" }, Names(Path.Combine(certificates, "Group")));
+            Assert.Equal(new[] { "Unable to copy the .cer file into the certificate group" }, notCopied);
         }
 
         [Fact]
