@@ -252,8 +252,8 @@ namespace Pact
                 return false;
             }
 
-            if (certName.Contains(@"\") || certName.Contains(@"/") || certName.Contains(@":") || certName.Contains(@"*") || certName.Contains(@"?") || certName.Contains(@"<") || certName.Contains(@">") || certName.Contains(@"|")) {
-                Common.MessageError(owner, "A certificate name cannot contain any of the following characters:\n\\ / : * ? < > |");
+            if (certName.Contains(@"\") || certName.Contains(@"/") || certName.Contains(@":") || certName.Contains(@"*") || certName.Contains(@"?") || certName.Contains("\"") || certName.Contains(@"<") || certName.Contains(@">") || certName.Contains(@"|")) {
+                Common.MessageError(owner, "A certificate name cannot contain any of the following characters:\n\\ / : * ? \" < > |");
                 return false;
             }
 
@@ -299,9 +299,9 @@ namespace Pact
                 return false;
             }
 
-            if (projectName.Contains(@"\") || projectName.Contains(@"/") || projectName.Contains(@":") || projectName.Contains(@"*") || projectName.Contains(@"?") || projectName.Contains(@"<") || projectName.Contains(@">") || projectName.Contains(@"|"))
+            if (projectName.Contains(@"\") || projectName.Contains(@"/") || projectName.Contains(@":") || projectName.Contains(@"*") || projectName.Contains(@"?") || projectName.Contains("\"") || projectName.Contains(@"<") || projectName.Contains(@">") || projectName.Contains(@"|"))
             {
-                Common.MessageError(owner, "A project name cannot contain any of the following characters:\n\\ / : * ? < > |");
+                Common.MessageError(owner, "A project name cannot contain any of the following characters:\n\\ / : * ? \" < > |");
                 return false;
             }
 

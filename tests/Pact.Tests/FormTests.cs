@@ -132,7 +132,7 @@ namespace Pact.Tests
             {
                 "Please specify a name for this project",
                 "A project of this name already exists.\nPlease specify another name",
-                "A project name cannot contain any of the following characters:\n\\ / : * ? < > |",
+                "A project name cannot contain any of the following characters:\n\\ / : * ? \" < > |",
                 "A project name cannot start with spaces.",
                 "The installation package specified does not exist or is inaccessable",
                 "The remote package specified does not exist or is inaccessable",
