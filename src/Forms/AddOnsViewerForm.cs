@@ -87,6 +87,7 @@ namespace Pact.Forms
 
             NewProjectForm newProj = new NewProjectForm(false, codeBase);
             newProj.ShowDialog(this);
+            newProj.Dispose();
         }
 
         private void exitToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -98,6 +99,7 @@ namespace Pact.Forms
         {
             NewProjectForm newProj = new NewProjectForm(true, "");
             newProj.ShowDialog(this);
+            newProj.Dispose();
         }
 
         private void AddOnsViewerForm_Load(object sender, System.EventArgs e)

@@ -17,18 +17,21 @@ namespace Pact.Forms
         {
             NewProjectForm frm = new NewProjectForm();
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void addOnsManagerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddOnsViewerForm frm = new AddOnsViewerForm();
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void certificateManagerToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CertificatesForm frm = new CertificatesForm();
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

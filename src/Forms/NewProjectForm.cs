@@ -247,6 +247,10 @@ namespace Pact.Forms
 					Common.MessageError(this, "The remote package specified does not exist or is inaccessable");
 					return false;
 				}
+				finally
+				{
+					WC.Dispose();
+				}
 			}
 
 			// Check Package Source
