@@ -90,7 +90,13 @@ namespace Pact.Tests
             Ui.Run(() =>
             {
                 // A class id that is not found is asked for; cancelling ends the build.
-                System.Windows.Forms.Timer timer = Ui.Answer(new List<string>(), form => Ui.Click(form, "cancelButton"));
+                System.Windows.Forms.Timer timer = Ui.Answer(new List<string>(), form =>
+                {
+                    if (form is InputBox)
+                    {
+                        Ui.Click(form, "cancelButton");
+                    }
+                });
                 built = new PackagingManager().Build("My Control", cab, true, true, false, "", null);
                 timer.Dispose();
             });

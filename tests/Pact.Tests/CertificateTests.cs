@@ -193,9 +193,9 @@ namespace Pact.Tests
                 };
                 replaced = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", Path.Combine(source, "new.cer"), Path.Combine(source, "new.spc")), DialogResult.Yes);
                 afterYes = Names(Path.Combine(certificates, "Group"));
-                kept = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", Path.Combine(source, "other.cer"), ""), DialogResult.No, DialogResult.No);
+                kept = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", Path.Combine(source, "other.cer"), ""), DialogResult.No);
                 // A type left empty keeps the folder's files of that type.
-                spcOnly = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", "", Path.Combine(source, "new.spc")), DialogResult.Yes, DialogResult.Yes);
+                spcOnly = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Group", "", Path.Combine(source, "new.spc")), DialogResult.Yes);
                 // A file of that name is already there, so the copy fails.
                 notCopied = Click(manager, "addCertificateFileToolStripMenuItem", form => add(form, "Other", Path.Combine(source, "company.crt"), ""));
                 manager.Close();
