@@ -40,7 +40,6 @@ namespace Pact.Classes.Packaging
             CabinetManager _CabinetManager = new CabinetManager();
             IniManager _IniManager = new IniManager();
             string clsid = "";
-            string packageName = "";
             string cabName;
             string infName;
             string projectsLocation;
@@ -55,7 +54,7 @@ namespace Pact.Classes.Packaging
             string certsOutputLocation;
             string infScope;
             string certificateLocation;
-            string certificatePassword;
+            string pfxFileName;
             string[] pageProcessed;
             StringBuilder completedPage;
             string pageProcessedLine;
@@ -391,27 +390,27 @@ namespace Pact.Classes.Packaging
             try
             {
 
-                // Despite its name, this variable holds the path of the first .pfx file found.
-                // Signing is skipped silently when there is none or when sign is false.
-                certificatePassword = "";
+                // The path of the first .pfx file found. Signing is skipped silently when there is
+                // none or when sign is false.
+                pfxFileName = "";
                 certificateLocation = Common.CertificatesFolder + certificateName + @"\";
                 DirectoryInfo _DirectoryInfo = new DirectoryInfo(certificateLocation);
                 foreach (FileInfo subFile in _DirectoryInfo.GetFiles())
                 {
                     if (subFile.Extension.Replace(".", "").ToLower() == "pfx")
                     {
-                        certificatePassword = subFile.FullName;
+                        pfxFileName = subFile.FullName;
                         break;
                     }
                 }
 
-                if (sign && certificatePassword != "")
+                if (sign && pfxFileName != "")
                 {
                     ProcessStartInfo startInfo = new ProcessStartInfo();
                     startInfo.FileName = Common.RelativeApplicationFolder + "signtool.exe";
                     // The .pfx is passed without a password and the signature is timestamped, so
                     // signing depends on network access. The tool's exit code is not checked.
-                    startInfo.Arguments = "sign /f \"" + certificatePassword + "\" /d \"Test Certificate\" /du \"http://localmachine\" /t \"http://timestamp.verisign.com/scripts/timestamp.dll\" \"" + cabsOutputLocation + cabName + "\"";
+                    startInfo.Arguments = "sign /f \"" + pfxFileName + "\" /d \"Test Certificate\" /du \"http://localmachine\" /t \"http://timestamp.verisign.com/scripts/timestamp.dll\" \"" + cabsOutputLocation + cabName + "\"";
                     startInfo.CreateNoWindow = true;
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     Process process = Process.Start(startInfo);
