@@ -5,8 +5,6 @@
  */
 using System;
 using System.Diagnostics;
-using System.Reflection;
-using System.IO;
 
 namespace Pact.Classes.Cabinet
 {
@@ -97,9 +95,6 @@ namespace Pact.Classes.Cabinet
         /// </summary>
         public void Compress()
         {
-            // ** Get Current Application Directory
-            String currentDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
-
             // ** Setup Call
             String compressor = Common.RelativeApplicationFolder + "cabarc.exe";    // Compatible: Win32, x64, ia64
             // Quotes are removed from each path before it is wrapped in quotes; with Source "C:\a"

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -89,7 +88,6 @@ namespace Pact.Classes.Cabinet
         /// </summary>
         public void Decompress()
         {
-            string exepath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
             // This must run before GetShortPathName, since a short name can only be looked up for
             // a folder that exists. Missing parent folders are created too, and an existing folder
             // is left as it is.
