@@ -81,7 +81,7 @@ namespace Pact.Forms
             // 
             // toolStripMenuItem6
             // 
-            this.toolStripMenuItem6.Image = (Image)Resources.toolStripMenuItem6;
+            this.toolStripMenuItem6.Image = Resources.toolStripMenuItem6;
             this.toolStripMenuItem6.Name = "toolStripMenuItem6";
             this.toolStripMenuItem6.Size = new Size(167, 22);
             this.toolStripMenuItem6.Text = "Con&vert Selection";
@@ -112,7 +112,7 @@ namespace Pact.Forms
             // 
             // populateListToolStripMenuItem
             // 
-            this.populateListToolStripMenuItem.Image = (Image)Resources.populateListToolStripMenuItem;
+            this.populateListToolStripMenuItem.Image = Resources.populateListToolStripMenuItem;
             this.populateListToolStripMenuItem.Name = "populateListToolStripMenuItem";
             this.populateListToolStripMenuItem.Size = new Size(177, 22);
             this.populateListToolStripMenuItem.Text = "Refresh List";
@@ -125,7 +125,7 @@ namespace Pact.Forms
             // 
             // convertSelectionToolStripMenuItem
             // 
-            this.convertSelectionToolStripMenuItem.Image = (Image)Resources.convertSelectionToolStripMenuItem;
+            this.convertSelectionToolStripMenuItem.Image = Resources.convertSelectionToolStripMenuItem;
             this.convertSelectionToolStripMenuItem.Name = "convertSelectionToolStripMenuItem";
             this.convertSelectionToolStripMenuItem.Size = new Size(177, 22);
             this.convertSelectionToolStripMenuItem.Text = "Convert Selection";
@@ -145,7 +145,7 @@ namespace Pact.Forms
             // 
             // exitToolStripMenuItem
             // 
-            this.exitToolStripMenuItem.Image = (Image)Resources.exitToolStripMenuItem;
+            this.exitToolStripMenuItem.Image = Resources.exitToolStripMenuItem;
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Size = new Size(177, 22);
             this.exitToolStripMenuItem.Text = "Close";
