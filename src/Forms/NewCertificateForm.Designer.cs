@@ -63,13 +63,8 @@ namespace Pact.Forms
                     return;
                 }
 
-                var thePath = new DirectoryInfo(Common.CertificatesFolder + certNameTextBox.Text);
-
-               
-                string tempCer1 = cerFileTextBox.Text.Replace("/", @"\");
-                string[] tempCer2;
-                tempCer2 = tempCer1.Split(@"\".ToCharArray()); 
-                string finalCerFileName = tempCer2[tempCer2.Length - 1];
+                string[] paths = cerFileTextBox.Text.Replace("/", @"\").Split(@"\".ToCharArray());
+                string finalCerFileName = paths[paths.Length - 1];
 
                 if (cerFileTextBox.Text != "")
                 {
@@ -84,9 +79,8 @@ namespace Pact.Forms
                     }
                 }
 
-                string tempSpc1 = spcFileTextBox.Text.Replace("/", @"\");
-                tempCer2 = tempSpc1.Split(@"\".ToCharArray());
-                string finalSpcFileName = tempCer2[tempCer2.Length - 1];
+                paths = spcFileTextBox.Text.Replace("/", @"\").Split(@"\".ToCharArray());
+                string finalSpcFileName = paths[paths.Length - 1];
 
                 if (spcFileTextBox.Text != "")
                 {
@@ -101,9 +95,8 @@ namespace Pact.Forms
                     }
                 }
 
-                string tempPvk1 = pvkFileTextBox.Text.Replace("/", @"\");
-                tempCer2 = tempPvk1.Split(@"\".ToCharArray());
-                string finalPvkFileName = tempCer2[tempCer2.Length - 1];
+                paths = pvkFileTextBox.Text.Replace("/", @"\").Split(@"\".ToCharArray());
+                string finalPvkFileName = paths[paths.Length - 1];
 
                 if (pvkFileTextBox.Text != "")
                 {
@@ -119,9 +112,8 @@ namespace Pact.Forms
                 }
 
 
-                string tempPfx1 = pfxFileTextBox.Text.Replace("/", @"\");
-                tempCer2 = tempPfx1.Split(@"\".ToCharArray());
-                string finalPfxFileName = tempCer2[tempCer2.Length - 1];
+                paths = pfxFileTextBox.Text.Replace("/", @"\").Split(@"\".ToCharArray());
+                string finalPfxFileName = paths[paths.Length - 1];
 
                 if (pfxFileTextBox.Text != "")
                 {
