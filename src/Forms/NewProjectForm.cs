@@ -73,13 +73,11 @@ namespace Pact.Forms
 			step1Panel.Visible = false;
 			step2Panel.Visible = false;
 			step3Panel.Visible = false;
-			step3Panel.Visible = false;
 			step4Panel.Visible = false;
 
 			// Disable them all
 			step1Panel.Enabled = false;
 			step2Panel.Enabled = false;
-			step3Panel.Enabled = false;
 			step3Panel.Enabled = false;
 			step4Panel.Enabled = false;
 
