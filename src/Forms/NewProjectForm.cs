@@ -291,13 +291,13 @@ namespace Pact.Forms
 				string location = Common.CertificatesFolder + selectUseCertificateComboBox.Text + "\\";
 
 				DirectoryInfo RootDir = new DirectoryInfo(location);
-				foreach (FileInfo File in RootDir.GetFiles())
+				foreach (FileInfo subFile in RootDir.GetFiles())
 				{
 					// The extension is compared after dropping the dot and lowering its case, so
 					// ".PFX" also matches. The first matching file ends the search.
-					if (File.Extension.Replace(".", "").ToLower() == "pfx") 
+					if (subFile.Extension.Replace(".", "").ToLower() == "pfx") 
 					{
-						file = File.Name;
+						file = subFile.Name;
 						break;
 					}
 				}
